@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using Store = Windows.ApplicationModel.Store;
 
 namespace WP8Goodies
 {
@@ -53,6 +55,21 @@ namespace WP8Goodies
 		/// </summary>
 		/// <value>The type of the product.</value>
 		public ProductType ProductType { get; private set; }
+
+		/// <summary>
+		/// Makes a listing from the phone store's listing, mapping its product type by name.
+		/// </summary>
+		/// <param name="a_Listing">the store's listing</param>
+		internal static ProductListing FromStore(Store.ProductListing a_Listing)
+		{
+			return new ProductListing
+			{
+				FormattedPrice = a_Listing.FormattedPrice,
+				Name = a_Listing.Name,
+				ProductId = a_Listing.ProductId,
+				ProductType = (ProductType)Enum.Parse(typeof(ProductType), a_Listing.ProductType.ToString())
+			};
+		}
 	}
 
 	/// <summary>
@@ -96,57 +113,102 @@ namespace WP8Goodies
 		/// Determines whether is trial mode.
 		/// </summary>
 		/// <returns><c>true</c> if this user's application is trial mode otherwise, <c>false</c>.</returns>
-		public static bool IsTrial() { return default(bool); }
+		public static bool IsTrial() { return Store.CurrentApp.LicenseInformation.IsTrial; }
 
 		/// <summary>
 		/// Determines whether is active.
 		/// </summary>
 		/// <returns><c>true</c> if is active; otherwise, <c>false</c>.</returns>
-		public static bool IsActive() { return default(bool); }
+		public static bool IsActive() { return Store.CurrentApp.LicenseInformation.IsActive; }
 
 		/// <summary>
 		/// Gets the license info for a product id
 		/// </summary>
 		/// <returns>The product license.</returns>
 		/// <param name="a_ProductId">product identifier</param>
-		public static ProductLicense GetProductLicense(string a_ProductId) { return default(ProductLicense); }
+		public static ProductLicense GetProductLicense(string a_ProductId)
+		{
+			Store.ProductLicense license;
+			if (!Store.CurrentApp.LicenseInformation.ProductLicenses.TryGetValue(a_ProductId, out license))
+				return null;
+			return new ProductLicense { IsActive = license.IsActive, IsConsumable = license.IsConsumable, ProductId = license.ProductId };
+		}
 
 		/// <summary>
 		/// Creates a purchase request for the specified a_ProductId, and launches the marketplace to complete the purchase.
 		/// </summary>
 		/// <param name="a_ProductId">product identifier</param>
-		public static void RequestPurchase(string a_ProductId)
+		public static async void RequestPurchase(string a_ProductId)
 		{
-			// Only failure is ever raised here, so OnIAPPurchaseSucceeded never fires. Callers
-			// must handle the failure path. The null check keeps an unsubscribed event from
-			// throwing a NullReferenceException.
-			if (OnIAPPurchaseFailed != null)
-				OnIAPPurchaseFailed.Invoke (a_ProductId, "Cannot purchase IAP for WP8 in the editor");
+			string reason = "The purchase of " + a_ProductId + " was not completed";
+			try
+			{
+				await Store.CurrentApp.RequestProductPurchaseAsync(a_ProductId, false);
+				ProductLicense license = GetProductLicense(a_ProductId);
+				if (license != null && license.IsActive)
+					reason = null;
+			}
+			catch (Exception e)
+			{
+				reason = e.Message;
+			}
+			if (reason == null)
+			{
+				if (OnIAPPurchaseSucceeded != null)
+					OnIAPPurchaseSucceeded.Invoke(a_ProductId);
+			}
+			else if (OnIAPPurchaseFailed != null)
+				OnIAPPurchaseFailed.Invoke (a_ProductId, reason);
 		}
 
 		/// <summary>
 		/// Requests the product listing information asynchronous for a given product id.
 		/// </summary>
 		/// <param name="a_ProductId">product identifier</param>
-		public static void RequestProductListing(string a_ProductId)
+		public static async void RequestProductListing(string a_ProductId)
 		{
-			// The request completes synchronously in this build, so the failure handler runs
-			// before RequestProductListing returns. Subscribe first, or the call passes with no
-			// notice.
-			if (OnRetrieveProductListingFailed != null)
-				OnRetrieveProductListingFailed.Invoke (a_ProductId, "Cannot retrieve product listing information for WP8 in the editor");
+			ProductListing listing = null;
+			string reason = "No product listing for " + a_ProductId;
+			try
+			{
+				Store.ListingInformation information = await Store.CurrentApp.LoadListingInformationAsync();
+				Store.ProductListing found;
+				if (information.ProductListings.TryGetValue(a_ProductId, out found))
+					listing = ProductListing.FromStore(found);
+			}
+			catch (Exception e)
+			{
+				reason = e.Message;
+			}
+			if (listing != null)
+			{
+				if (OnRetrieveProductListingSucceeded != null)
+					OnRetrieveProductListingSucceeded.Invoke(a_ProductId, listing);
+			}
+			else if (OnRetrieveProductListingFailed != null)
+				OnRetrieveProductListingFailed.Invoke (a_ProductId, reason);
 		}
 
 		/// <summary>
 		/// Requests all product listings associated to this app to be returned.
 		/// </summary>
-		public static void RequestAllProductListings()
+		public static async void RequestAllProductListings()
 		{
-			// Only the message string is passed, with no product id.
-			// OnRetrieveAllProductListingsSucceeded is never raised here, so a caller waiting for
-			// a list gets none.
-			if (OnRetrieveAllProductListingsFailed != null)
-				OnRetrieveAllProductListingsFailed.Invoke("Cannot retrieve product listing information for WP8 in the editor");
+			List<ProductListing> listings;
+			try
+			{
+				Store.ListingInformation information = await Store.CurrentApp.LoadListingInformationAsync();
+				listings = information.ProductListings.Values.Select(ProductListing.FromStore).ToList();
+			}
+			catch (Exception e)
+			{
+				// Only the message string is passed, with no product id.
+				if (OnRetrieveAllProductListingsFailed != null)
+					OnRetrieveAllProductListingsFailed.Invoke(e.Message);
+				return;
+			}
+			if (OnRetrieveAllProductListingsSucceeded != null)
+				OnRetrieveAllProductListingsSucceeded.Invoke(listings);
 		}
 
 		//----------------------------------------

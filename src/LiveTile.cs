@@ -1,3 +1,7 @@
+using System;
+using System.Linq;
+using Microsoft.Phone.Shell;
+
 namespace WP8Goodies
 {
 	/// <summary>
@@ -29,6 +33,19 @@ namespace WP8Goodies
 		                                      string a_BackBackgroundURL,
 		                                      string a_WideBackBackgroundURL)
 		{
+			Update(new FlipTileData
+			{
+				Title = a_Title,
+				Count = a_Count,
+				BackTitle = a_BackTitle,
+				BackContent = a_BackContent,
+				WideBackContent = a_WideBackContent,
+				SmallBackgroundImage = ToUri(a_SmallBackgroundURL),
+				BackgroundImage = ToUri(a_BackgroundURL),
+				WideBackgroundImage = ToUri(a_WideBackgroundURL),
+				BackBackgroundImage = ToUri(a_BackBackgroundURL),
+				WideBackBackgroundImage = ToUri(a_WideBackBackgroundURL)
+			});
 		}
 
 		/// <summary>
@@ -53,6 +70,17 @@ namespace WP8Goodies
 		                                        string a_ImageURL,
 		                                        byte a_Alpha, byte a_Red, byte a_Green, byte a_Blue)
 		{
+			Update(new IconicTileData
+			{
+				Title = a_Title,
+				Count = a_Count,
+				WideContent1 = a_WideContent1,
+				WideContent2 = a_WideContent2,
+				WideContent3 = a_WideContent3,
+				SmallIconImage = ToUri(a_SmallImageURL),
+				IconImage = ToUri(a_ImageURL),
+				BackgroundColor = System.Windows.Media.Color.FromArgb(a_Alpha, a_Red, a_Green, a_Blue)
+			});
 		}
 		
 		/// <summary>
@@ -65,6 +93,13 @@ namespace WP8Goodies
 		/// <param name="a_CycleImageURLs">An array of cycle image URL's. The user will see these images updated in their specified order on their tile.</param>
 		public static void UpdateCycleTileData(string a_Title, int a_Count, string a_SmallBackgroundURL, string[] a_CycleImageURLs)
 		{
+			Update(new CycleTileData
+			{
+				Title = a_Title,
+				Count = a_Count,
+				SmallBackgroundImage = ToUri(a_SmallBackgroundURL),
+				CycleImages = a_CycleImageURLs.Select(ToUri).ToList()
+			});
 		}
 		
 		/// <summary>
@@ -73,6 +108,17 @@ namespace WP8Goodies
 		/// <param name="a_Count">Notification count.</param>
 		public static void UpdateTileCountOnly(int a_Count)
 		{
+			Update(new FlipTileData { Count = a_Count });
+		}
+
+		private static void Update(ShellTileData a_Data)
+		{
+			ShellTile.ActiveTiles.First().Update(a_Data);
+		}
+
+		private static Uri ToUri(string a_URL)
+		{
+			return a_URL == null ? null : new Uri(a_URL, UriKind.RelativeOrAbsolute);
 		}
 	}
 }

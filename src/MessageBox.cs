@@ -15,6 +15,10 @@ namespace WP8Goodies
 		/// <param name="a_ShowCancelButton">Show cancel button, othwerwise only one button is shown.</param>
 		public static void Show(string a_MessageBoxText, string a_Caption, bool a_ShowCancelButton)
 		{
+			System.Windows.MessageBoxResult result = System.Windows.MessageBox.Show(a_MessageBoxText, a_Caption,
+				a_ShowCancelButton ? System.Windows.MessageBoxButton.OKCancel : System.Windows.MessageBoxButton.OK);
+			if (OnMessageBoxButtonSelected != null)
+				OnMessageBoxButtonSelected.Invoke(result == System.Windows.MessageBoxResult.OK);
 		}
 
 		//----------------------------------------

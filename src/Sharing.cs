@@ -1,3 +1,6 @@
+using System;
+using Microsoft.Phone.Tasks;
+
 namespace WP8Goodies
 {
 	/// <summary>
@@ -11,6 +14,7 @@ namespace WP8Goodies
 		/// <param name="a_StatusUpdate">Status update.</param>
 		public static void ShareStatusUpdate(string a_StatusUpdate)
 		{
+			new ShareStatusTask { Status = a_StatusUpdate }.Show();
 		}
 
 		/// <summary>
@@ -21,7 +25,7 @@ namespace WP8Goodies
 		/// <param name="a_URL">a link (URL) to share a string like http://some.example/url</param>
 		public static void ShareLink(string a_Title, string a_Message, string a_URL)
 		{
-
+			new ShareLinkTask { Title = a_Title, Message = a_Message, LinkUri = new Uri(a_URL) }.Show();
 		}
 
 		/// <summary>
@@ -35,6 +39,7 @@ namespace WP8Goodies
 		/// <param name="a_BCC">BCC List of recipients.</param>
 		public static void ComposeEmail(string a_Subject, string a_Body, string a_To, string a_CC, string a_BCC)
 		{
+			new EmailComposeTask { Subject = a_Subject, Body = a_Body, To = a_To, Cc = a_CC, Bcc = a_BCC }.Show();
 		}
 
 		/// <summary>
@@ -45,6 +50,7 @@ namespace WP8Goodies
 		/// <param name="a_To">List of recipients.</param>
 		public static void ComposeSMS(string a_Body, string a_To)
 		{
+			new SmsComposeTask { Body = a_Body, To = a_To }.Show();
 		}
 	}
 }
